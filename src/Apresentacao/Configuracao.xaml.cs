@@ -25,8 +25,8 @@ namespace Side2P.Apresentacao
 
         public Configuracao(ModeloApresentacaoConfiguracao modeloApresentacaoConfiguracao)
         {
-            ModeloApresentacaoConfiguracao = modeloApresentacaoConfiguracao;
             InitializeComponent();
+            ModeloApresentacaoConfiguracao = modeloApresentacaoConfiguracao;
         }
 
         public IModeloApresentacaoConteudoPrincipal ModeloApresentacaoConfiguracao

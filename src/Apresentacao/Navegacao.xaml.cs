@@ -25,8 +25,8 @@ namespace Side2P.Apresentacao
 
         public Navegacao(ModeloApresentacaoNavegacao modeloApresentacaoNavegacao)
         {
-            ModeloApresentacaoNavegacao = modeloApresentacaoNavegacao;
             InitializeComponent();
+            ModeloApresentacaoNavegacao = modeloApresentacaoNavegacao;
         }
 
         public IModeloApresentacaoConteudoPrincipal ModeloApresentacaoNavegacao

@@ -24,8 +24,8 @@ namespace Side2P.Apresentacao
 
         public Operacao(ModeloApresentacaoOperacao modeloApresentacaoOperacao)
         {
-            ModeloApresentacaoOperacao = modeloApresentacaoOperacao;
             InitializeComponent();
+            ModeloApresentacaoOperacao = modeloApresentacaoOperacao;
         }
 
         public IModeloApresentacaoConteudoPrincipal ModeloApresentacaoOperacao

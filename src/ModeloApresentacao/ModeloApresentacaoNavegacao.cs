@@ -18,7 +18,7 @@ namespace Side2P.ModeloApresentacao
         /// </summary>
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoSimples1 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "25000,00", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "250,00", "kg/ha", "#ED7D31"),
             new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "247,09", "kg/ha", "#ED7D31"),
         };
 
@@ -34,7 +34,7 @@ namespace Side2P.ModeloApresentacao
         /// </summary>
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoAvancado1 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "25000,00", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "250,00", "kg/ha", "#ED7D31"),
             new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "247,09", "kg/ha", "#ED7D31"),
             new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "-1,17", "%", "#ED7D31"),
         };
@@ -56,7 +56,7 @@ namespace Side2P.ModeloApresentacao
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "5,26", "km/h", "#ED7D31", "#000000")
             }),
-            new ModeloApresentacaoIndiceOperacao("Procução: ", "#000000", $"/Side2P;component/Imagens/{"total_hectares.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Produção: ", "#000000", $"/Side2P;component/Imagens/{"total_hectares.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "32,73", "ha", "#ED7D31", "#000000")
             }),
@@ -72,7 +72,7 @@ namespace Side2P.ModeloApresentacao
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "5,26", "km/h", "#ED7D31", "#000000")
             }),
-            new ModeloApresentacaoIndiceOperacao("Procução: ", "#000000", $"/Side2P;component/Imagens/{"total_hectares.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Produção: ", "#000000", $"/Side2P;component/Imagens/{"total_hectares.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "32,73", "ha", "#ED7D31", "#000000"),
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "4040", "plantas", "#ED7D31", "#000000"),

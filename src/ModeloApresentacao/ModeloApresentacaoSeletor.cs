@@ -699,7 +699,9 @@ namespace Side2P.ModeloApresentacao
         protected void NovoTrabalho(object parameter)
         { }
         protected void Sair(object parameter)
-        { }
+        {
+            Environment.Exit(0);
+        }
         /// <summary>
         /// Toggles Simples and Avancado. Lists and button look are changed only when the parameter
         /// is botaoModoExibicao itself.
