@@ -11,35 +11,17 @@ namespace Side2P.ModeloApresentacao
     public class ModeloApresentacaoConfiguracao : IModeloApresentacaoConteudoPrincipal
     {
         /// <summary>
-        /// Shared sample data, with the same figures as the operation and navigation screens: the
-        /// simple sets hold a product's target and actual dose, the advanced sets add its dose
-        /// error.
+        /// Shared sample data. A product's sets are the navigation's, with the same figures as the
+        /// operation screen: the simple sets hold its target and actual dose, the advanced sets add
+        /// its dose error.
         /// </summary>
-        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoSimples1 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
-        {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "250,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "247,09", "kg/ha", "#ED7D31"),
-        };
+        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoSimples1 = ModeloApresentacaoNavegacao.InformacaoProdutoSimples1;
 
-        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoSimples2 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
-        {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "540,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "540,22", "kg/ha", "#ED7D31"),
-        };
+        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoSimples2 = ModeloApresentacaoNavegacao.InformacaoProdutoSimples2;
 
-        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoAvancado1 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
-        {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "250,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "247,09", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "-1,17", "%", "#ED7D31"),
-        };
+        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoAvancado1 = ModeloApresentacaoNavegacao.InformacaoProdutoAvancado1;
 
-        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoAvancado2 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
-        {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "540,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "540,22", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "0,04", "%", "#ED7D31"),
-        };
+        public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoAvancado2 = ModeloApresentacaoNavegacao.InformacaoProdutoAvancado2;
 
         /// <summary>
         /// Each controller drives one section: its simple set holds that section's dose, as on the
