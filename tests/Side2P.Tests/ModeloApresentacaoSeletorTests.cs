@@ -69,6 +69,10 @@ namespace Side2P.Tests
                 Pressionar(this.Grupo("Navegação"));
 
                 Assert.Same(navegacao, this.seletor.ConteudoPrincipal);
+                // The panels show the same target dose as the operation screen.
+                Assert.Equal(
+                    ModeloApresentacaoOperacao.Default.InformacoesProdutoOperacao.Select(produto => produto.DoseTeorica.Valor),
+                    navegacao.InformacoesProduto.Select(produto => produto.Dados[0].Valor));
                 this.AssertSomenteSelecionado("Navegação");
                 Assert.Empty(this.seletor.BarraGrupoTelas.BotoesInterativosSecundarios);
                 Assert.Equal(
