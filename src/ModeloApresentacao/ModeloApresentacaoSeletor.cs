@@ -666,10 +666,11 @@ namespace Side2P.ModeloApresentacao
                 botao.Selecionado = true;
             }
 
-            // Subscribes each time navigation is shown. The subscription is removed only by the
-            // other Exibir* handlers, which keeps listening tied to navigation being the current
-            // content.
+            // Subscribes once while navigation is shown: a repeated press first drops the earlier
+            // subscription. The other Exibir* handlers remove it, which keeps listening tied to
+            // navigation being the current content.
             var navegacao = ModeloApresentacaoNavegacao.Default;
+            navegacao.PropertyChanged -= this.ModeloApresentacaoNavegacao_PropertyChanged;
             navegacao.PropertyChanged += this.ModeloApresentacaoNavegacao_PropertyChanged;
             this.ConteudoPrincipal = navegacao;
         }
@@ -819,8 +820,10 @@ namespace Side2P.ModeloApresentacao
                             ModeloApresentacaoNavegacao.Default.IndicesOperacao.Add(dado);
                     }
 
-                    // Only the operation model receives the mode directly, and only when it is the
-                    // current content. The other screens rely solely on the lists refilled above.
+                    // The operation models receive the mode directly: the Default instance, like its
+                    // lists above, and the current content. The other screens rely solely on the
+                    // lists refilled above.
+                    ModeloApresentacaoOperacao.Default.ModoExibicao = this.ModoExibicao;
                     var operacao = this.ConteudoPrincipal as ModeloApresentacaoOperacao;
                     if (operacao != null)
                         operacao.ModoExibicao = this.ModoExibicao;

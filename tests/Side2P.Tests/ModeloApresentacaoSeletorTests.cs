@@ -130,10 +130,11 @@ namespace Side2P.Tests
         public void ModoExibicaoTrocaNosDoisSentidos()
         {
             var botaoModo = this.seletor.BarraTelas.BotoesInterativosPrimarios[0];
-            Pressionar(this.Grupo("Operação"));
             try
             {
+                // Switched on the opening screen; the operation screen shown next follows it.
                 Pressionar(botaoModo);
+                Pressionar(this.Grupo("Operação"));
                 Assert.Equal(ModoExibicao.Avancado, this.seletor.ModoExibicao);
                 Assert.Equal("Modo Simples", botaoModo.Titulo);
                 Assert.Equal("#BA5610", botaoModo.CorFundo);
