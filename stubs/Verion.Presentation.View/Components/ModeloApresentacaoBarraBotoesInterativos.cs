@@ -79,14 +79,6 @@ namespace Verion.Presentation.View.Components
             this.Alterar(this.BotoesInterativosSecundarios, Enumerable.Empty<IModeloApresentacaoBotaoInterativo>(), true);
         }
 
-        private void Executar(Action acao)
-        {
-            if (this.synchronizationContext == null)
-                acao();
-            else
-                this.synchronizationContext.Send(_ => acao(), null);
-        }
-
         /// <summary>
         /// Empties the list first where asked, then adds the buttons in the order given, up to
         /// QuantidadeMaximaBotoes. The buttons are read before the list changes, so a copy of the
@@ -96,7 +88,7 @@ namespace Verion.Presentation.View.Components
             where T : IModeloApresentacaoBotaoInterativo
         {
             var novos = botoes.ToList();
-            this.Executar(() =>
+            this.synchronizationContext.Executar(() =>
             {
                 if (esvaziar)
                     lista.Clear();
@@ -124,7 +116,7 @@ namespace Verion.Presentation.View.Components
                 && selecionado.Selecionado
                 && this.BotoesInterativosPrimarios.Contains(selecionado))
             {
-                this.Executar(() =>
+                this.synchronizationContext.Executar(() =>
                 {
                     foreach (var botao in this.BotoesInterativosPrimarios.Where(botao => botao != selecionado))
                         botao.Selecionado = false;

@@ -62,10 +62,7 @@ namespace Verion.Presentation.View.Components
 
         protected override void OnPropertyChanged(string propriedade)
         {
-            if (this.synchronizationContext == null)
-                base.OnPropertyChanged(propriedade);
-            else
-                this.synchronizationContext.Send(_ => base.OnPropertyChanged(propriedade), null);
+            this.synchronizationContext.Executar(() => base.OnPropertyChanged(propriedade));
         }
     }
 }
