@@ -116,7 +116,7 @@ namespace Side2P.ModeloApresentacao
                 "#ED7D31");
             #region Botão Configuração
             this.botaoConfiguracao = new ModeloApresentacaoBotaoInterativoBiFasico(
-                new SynchronizedCommand(this.ExibirCongiruracao),
+                new SynchronizedCommand(this.ExibirConfiguracao),
                 null,
                 true)
             {
@@ -334,7 +334,7 @@ namespace Side2P.ModeloApresentacao
             // Opens on the configuration screen. This call must stay after both bars are built,
             // because it dereferences BarraGrupoTelas and BarraTelas and selects botaoConfiguracao
             // inside them.
-            this.ExibirCongiruracao(this.botaoConfiguracao);
+            this.ExibirConfiguracao(this.botaoConfiguracao);
         }
 
         /// <summary>
@@ -582,7 +582,7 @@ namespace Side2P.ModeloApresentacao
         {
             this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
-        protected void ExibirCongiruracao(object parameter)
+        protected void ExibirConfiguracao(object parameter)
         {
             // The bar changes apply only when the command parameter is the concrete button type.
             // With any other parameter the bars are left as they are, but the main content still
@@ -640,7 +640,7 @@ namespace Side2P.ModeloApresentacao
                 botao.Selecionado = true;
             }
 
-            // Detaches from navigation for the same reason as in ExibirCongiruracao.
+            // Detaches from navigation for the same reason as in ExibirConfiguracao.
             if (this.ConteudoPrincipal is ModeloApresentacaoNavegacao navegacao)
                 navegacao.PropertyChanged -= this.ModeloApresentacaoNavegacao_PropertyChanged;
 
