@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using Verion.Presentation.View.Components.Application;
-using ForgeApp = Verion.Presentation.View.Components.Application;
 
 namespace Side2P.ModeloApresentacao
 {

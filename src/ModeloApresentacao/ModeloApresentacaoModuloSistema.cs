@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using Verion.Presentation.View;
 using Verion.Presentation.View.Components.Application;
-using ForgeApp = Verion.Presentation.View.Components.Application;
 
 namespace Side2P.ModeloApresentacao
 {
