@@ -30,46 +30,46 @@ namespace Side2P.ModeloApresentacao
         /// </summary>
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador1P1Simples = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "253,91", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "253,91", "kg/ha", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador2P1Simples = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "240,26", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "240,26", "kg/ha", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador1P2Simples = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "538,15", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "538,15", "kg/ha", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador2P2Simples = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "542,28", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "542,28", "kg/ha", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador1P1Avancado = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "253,91", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "1,56", "%", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "253,91", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/erro_dose.png", "1,56", "%", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador2P1Avancado = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "240,26", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "-3,90", "%", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "240,26", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/erro_dose.png", "-3,90", "%", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador1P2Avancado = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "538,15", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "-0,34", "%", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "538,15", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/erro_dose.png", "-0,34", "%", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoControlador2P2Avancado = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "542,28", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "0,42", "%", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "542,28", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/erro_dose.png", "0,42", "%", "#ED7D31"),
         };
 
         /// <summary>

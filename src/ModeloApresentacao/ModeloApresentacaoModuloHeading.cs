@@ -20,12 +20,12 @@ namespace Side2P.ModeloApresentacao
                 dados : new ObservableCollection<IModeloApresentacaoDadoBotaoInterativoMenu>
                 { 
                     new ModeloApresentacaoDadoBotaoInterativoMenu("Inclinação", string.Empty, string.Empty),
-                    new ModeloApresentacaoDadoBotaoInterativoMenu(string.Empty, $"/Side2P;component/Imagens/{"inclinacao_horizontal.png"}", "1,5°"),
-                    new ModeloApresentacaoDadoBotaoInterativoMenu(string.Empty, $"/Side2P;component/Imagens/{"inclinacao_vertical.png"}", "3°"),
-                    new ModeloApresentacaoDadoBotaoInterativoMenu(string.Empty, $"/Side2P;component/Imagens/{"inclinacao_transversal.png"}", "2°"),
+                    new ModeloApresentacaoDadoBotaoInterativoMenu(string.Empty, "/Side2P;component/Imagens/inclinacao_horizontal.png", "1,5°"),
+                    new ModeloApresentacaoDadoBotaoInterativoMenu(string.Empty, "/Side2P;component/Imagens/inclinacao_vertical.png", "3°"),
+                    new ModeloApresentacaoDadoBotaoInterativoMenu(string.Empty, "/Side2P;component/Imagens/inclinacao_transversal.png", "2°"),
                 },
                 menuContexto: null,
-                imagem: $"/Side2P;component/Imagens/{"gps.png"}",
+                imagem: "/Side2P;component/Imagens/gps.png",
                 "Heading",
                 true,
                 "#ED7D31", 

@@ -18,11 +18,11 @@ namespace Side2P.ModeloApresentacao
             (
                 dados : new ObservableCollection<IModeloApresentacaoDadoBotaoInterativoMenu>
                 {
-                    new ModeloApresentacaoDadoBotaoInterativoMenu("Sinal", $"/Side2P;component/Imagens/{"sinal_rtk.png"}", string.Empty),
+                    new ModeloApresentacaoDadoBotaoInterativoMenu("Sinal", "/Side2P;component/Imagens/sinal_rtk.png", string.Empty),
                     new ModeloApresentacaoDadoBotaoInterativoMenu("Banda", string.Empty, "7,9 dB")
                 },
                 menuContexto: null,
-                imagem: $"/Side2P;component/Imagens/{"rtk.png"}",
+                imagem: "/Side2P;component/Imagens/rtk.png",
                 "RTK",
                 true,
                 "#ED7D31", 

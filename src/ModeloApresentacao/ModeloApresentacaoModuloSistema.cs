@@ -30,7 +30,7 @@ namespace Side2P.ModeloApresentacao
                     corCabecalho : "#ED7D31",
                     corFundoCabecalho : "#3E592D"
                 ),
-                imagem: $"/Side2P;component/Imagens/{"sistema.png"}",
+                imagem: "/Side2P;component/Imagens/sistema.png",
                 "Sistema",
                 true,
                 "#ED7D31",

@@ -18,14 +18,14 @@ namespace Side2P.ModeloApresentacao
         /// </summary>
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoSimples1 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "250,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "247,09", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_teorica.png", "250,00", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "247,09", "kg/ha", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoSimples2 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "540,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "540,22", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_teorica.png", "540,00", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "540,22", "kg/ha", "#ED7D31"),
         };
 
         /// <summary>
@@ -34,16 +34,16 @@ namespace Side2P.ModeloApresentacao
         /// </summary>
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoAvancado1 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "250,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "247,09", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "-1,17", "%", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_teorica.png", "250,00", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "247,09", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/erro_dose.png", "-1,17", "%", "#ED7D31"),
         };
 
         public static ObservableCollection<IModeloApresentacaoDadoInformacaoProduto> InformacaoProdutoAvancado2 = new ObservableCollection<IModeloApresentacaoDadoInformacaoProduto>
         {
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_teorica.png"}", "540,00", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"dose_real.png"}", "540,22", "kg/ha", "#ED7D31"),
-            new ModeloApresentacaoDadoInformacaoProduto($"/Side2P;component/Imagens/{"erro_dose.png"}", "0,04", "%", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_teorica.png", "540,00", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/dose_real.png", "540,22", "kg/ha", "#ED7D31"),
+            new ModeloApresentacaoDadoInformacaoProduto("/Side2P;component/Imagens/erro_dose.png", "0,04", "%", "#ED7D31"),
         };
 
         /// <summary>
@@ -52,15 +52,15 @@ namespace Side2P.ModeloApresentacao
         /// </summary>
         public static ObservableCollection<IModeloApresentacaoIndiceOperacao> IndicesOperacaoSimples = new ObservableCollection<IModeloApresentacaoIndiceOperacao>
         {
-            new ModeloApresentacaoIndiceOperacao("Velocidade: ", "#000000", $"/Side2P;component/Imagens/{"media_velocidade.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Velocidade: ", "#000000", "/Side2P;component/Imagens/media_velocidade.png", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "5,26", "km/h", "#ED7D31", "#000000")
             }),
-            new ModeloApresentacaoIndiceOperacao("Produção: ", "#000000", $"/Side2P;component/Imagens/{"total_hectares.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Produção: ", "#000000", "/Side2P;component/Imagens/total_hectares.png", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "32,73", "ha", "#ED7D31", "#000000")
             }),
-            new ModeloApresentacaoIndiceOperacao("Rendimento: ", "#000000", $"/Side2P;component/Imagens/{"rendimento.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Rendimento: ", "#000000", "/Side2P;component/Imagens/rendimento.png", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "6,25", "ha/h", "#ED7D31", "#000000")
             }),
@@ -68,25 +68,25 @@ namespace Side2P.ModeloApresentacao
 
         public static ObservableCollection<IModeloApresentacaoIndiceOperacao> IndicesOperacaoAvancado = new ObservableCollection<IModeloApresentacaoIndiceOperacao>
         {
-            new ModeloApresentacaoIndiceOperacao("Velocidade: ", "#000000", $"/Side2P;component/Imagens/{"media_velocidade.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Velocidade: ", "#000000", "/Side2P;component/Imagens/media_velocidade.png", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "5,26", "km/h", "#ED7D31", "#000000")
             }),
-            new ModeloApresentacaoIndiceOperacao("Produção: ", "#000000", $"/Side2P;component/Imagens/{"total_hectares.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Produção: ", "#000000", "/Side2P;component/Imagens/total_hectares.png", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "32,73", "ha", "#ED7D31", "#000000"),
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "4040", "plantas", "#ED7D31", "#000000"),
             }),
-            new ModeloApresentacaoIndiceOperacao("Rendimento: ", "#000000", $"/Side2P;component/Imagens/{"rendimento.png"}", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
+            new ModeloApresentacaoIndiceOperacao("Rendimento: ", "#000000", "/Side2P;component/Imagens/rendimento.png", "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "6,25", "ha/h", "#ED7D31", "#000000"),
                 new ModeloApresentacaoDadoIndiceOperacao(string.Empty, "771,97", "plantas/h", "#ED7D31", "#000000"),
             }),
             new ModeloApresentacaoIndiceOperacao("Tempos: ", "#000000", string.Empty, "#F2F2F2", new ObservableCollection<IModeloApresentacaoDadoIndiceOperacao>
             {
-                new ModeloApresentacaoDadoIndiceOperacao($"/Side2P;component/Imagens/{"tempo_produtivo.png"}", "1:02", "h", "#ED7D31", "#000000"),
-                new ModeloApresentacaoDadoIndiceOperacao($"/Side2P;component/Imagens/{"tempo_programado.png"}", "2:24", "h", "#ED7D31", "#000000"),
-                new ModeloApresentacaoDadoIndiceOperacao($"/Side2P;component/Imagens/{"tempo_improdutivo.png"}", "1:48", "h", "#ED7D31", "#000000"),
+                new ModeloApresentacaoDadoIndiceOperacao("/Side2P;component/Imagens/tempo_produtivo.png", "1:02", "h", "#ED7D31", "#000000"),
+                new ModeloApresentacaoDadoIndiceOperacao("/Side2P;component/Imagens/tempo_programado.png", "2:24", "h", "#ED7D31", "#000000"),
+                new ModeloApresentacaoDadoIndiceOperacao("/Side2P;component/Imagens/tempo_improdutivo.png", "1:48", "h", "#ED7D31", "#000000"),
             }),
         };
 
