@@ -63,9 +63,7 @@ namespace Side2P.ModeloApresentacao
                     new ModeloApresentacaoInformacaoSecaoProduto("542,28", "kg/ha")
                 })
             };
-            ModeloApresentacaoOperacao modeloApresentacaoOperacao =
-            new ModeloApresentacaoOperacao(resumoOperacao, informacoesProdutoOperacao);
-            Default = modeloApresentacaoOperacao;
+            Default = new ModeloApresentacaoOperacao(resumoOperacao, informacoesProdutoOperacao);
         }
         #endregion
         #region Construtores
